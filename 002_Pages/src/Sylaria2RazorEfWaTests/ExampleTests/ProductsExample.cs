@@ -1,7 +1,6 @@
 using Sylaria2RazorEfWa;
 using RenvaTia.BusinessObject;
 using RenvaTia.BusinessObject.Base;
-using RenvaTia.Models.Base;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

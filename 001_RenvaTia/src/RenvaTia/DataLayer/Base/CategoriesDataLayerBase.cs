@@ -4,7 +4,6 @@ using System.Linq;
 using System.ComponentModel;
 using RenvaTia.BusinessObject;
 using RenvaTia.DataLayer;
-using RenvaTia.ExceptionHandling;
 
 namespace RenvaTia.DataLayer.Base
 {
