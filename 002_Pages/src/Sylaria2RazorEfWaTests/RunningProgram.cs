@@ -10,7 +10,8 @@ using Sylaria2RazorEfWa;
 
 /// <summary>
 /// The program, Sylaria2RazorEfWa.dll as built beside the tests, started on a free loopback port over the
-/// test's own database file; Functions.GetWebApiBaseAddress() points at it, and Client calls it.
+/// test's own database file; Functions.GetWebApiBaseAddress() points at it, and Client calls it (keeping
+/// cookies, not following redirects).
 /// </summary>
 public class RunningProgram : TemporaryDatabase
 {
@@ -33,7 +34,7 @@ public class RunningProgram : TemporaryDatabase
         program.BeginOutputReadLine();
 
         Functions.WebApiBaseAddress = address;
-        Client = new HttpClient { BaseAddress = new Uri(address) };
+        Client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = new Uri(address) };
         for (int tries = 0; ; tries++)
         {
             try { Client.GetAsync("SuppliersApi/GetRecordCount").Result.EnsureSuccessStatusCode(); break; }
