@@ -74,18 +74,21 @@ public class PageTests : RunningProgram
     }
 
     [Fact]
-    public void ListInlineHandlersAddUpdateAndRemoveRows()
+    public void ListInlineHandlersAddUpdateAndRemoveRowsOnlyWhenPostedWithTheToken()
     {
-        string Handler(string query) => Client.GetStringAsync("Suppliers_ListInline?handler=" + query).Result;
-        string Serialized(Suppliers row) => WebUtility.UrlEncode(JsonConvert.SerializeObject(row));
+        HttpResponseMessage Handler(string handler, Dictionary<string, string> fields) => PostForm("Suppliers_ListInline", handler, fields);
 
-        Assert.Equal("true", Handler("Add&serializedData=" + Serialized(new Suppliers { CompanyName = "Exotic Liquids", City = "London" })));
+        Assert.Equal("true", Handler("Add", new Dictionary<string, string> { ["serializedData"] = JsonConvert.SerializeObject(new Suppliers { CompanyName = "Exotic Liquids", City = "London" }) }).Content.ReadAsStringAsync().Result);
         int exotic = SuppliersBase.SelectAll().Single().SupplierID;
 
-        Handler("Update&id=" + exotic + "&serializedData=" + Serialized(new Suppliers { SupplierID = exotic, CompanyName = "Exotic Liquors", City = "Leeds" }));
+        Handler("Update", new Dictionary<string, string> { ["id"] = exotic.ToString(), ["serializedData"] = JsonConvert.SerializeObject(new Suppliers { SupplierID = exotic, CompanyName = "Exotic Liquors", City = "Leeds" }) });
         Assert.Equal("Leeds", SuppliersBase.SelectByPrimaryKey(exotic).City);
 
-        Handler("Remove&id=" + exotic);
+        // A link followed from another site removes nothing.
+        Client.GetAsync("Suppliers_ListInline?handler=Remove&id=" + exotic).Wait();
+        Assert.Equal(1, SuppliersBase.GetRecordCount());
+
+        Handler("Remove", new Dictionary<string, string> { ["id"] = exotic.ToString() });
         Assert.Equal(0, SuppliersBase.GetRecordCount());
     }
 }

@@ -16,7 +16,7 @@ namespace Sylaria2RazorEfWa.Pages
 
         }
 
-        public IActionResult OnGetRemove(int id)
+        public IActionResult OnPostRemove(int id)
         {
             using(HttpClient client = new HttpClient())
             {
@@ -33,14 +33,14 @@ namespace Sylaria2RazorEfWa.Pages
             }
         }
 
-        public IActionResult OnGetAdd(string serializedData)
+        public IActionResult OnPostAdd(string serializedData)
         {
             Suppliers itemToAdd = JsonConvert.DeserializeObject<Suppliers>(serializedData);
             SuppliersFunctions.AddOrEdit(itemToAdd, CrudOperation.Add, true);
             return new JsonResult(true);
         }      
 
-        public IActionResult OnGetUpdate(int id, string serializedData)
+        public IActionResult OnPostUpdate(int id, string serializedData)
         {
             Suppliers itemToUpdate = JsonConvert.DeserializeObject<Suppliers>(serializedData);
             SuppliersFunctions.AddOrEdit(itemToUpdate, CrudOperation.Edit, true);
