@@ -107,7 +107,7 @@ namespace RenvaTia.DataLayer.Base
 					sortByDescriptionAscending = true;
 
 			}
-			return ((IQueryable<RenvaTia.BusinessObject.Categories>)(
+			return
 				 (sortByCategoryNameAscending == true ? 				from c in ctx.Categories
 				orderby c.CategoryName ascending
 				select c : 
@@ -124,7 +124,7 @@ namespace RenvaTia.DataLayer.Base
 				orderby c.CategoryID descending
 				select c : 				from c in ctx.Categories
 				orderby c.CategoryID ascending
-				select c))).Skip(startRowIndex).Take(rows).ToList();
+				select c).Skip(startRowIndex).Take(rows).ToList();
 		}
 
 		///<summary>
@@ -168,7 +168,7 @@ namespace RenvaTia.DataLayer.Base
 					sortByDescriptionAscending = true;
 
 			}
-			return ((IQueryable<RenvaTia.BusinessObject.Categories>)(
+			return
 				 (sortByCategoryNameAscending == true ? 				from c in ctx.Categories
 				where
 					(categoryID != null ? c.CategoryID == categoryIDValue : true) &&
@@ -203,7 +203,7 @@ namespace RenvaTia.DataLayer.Base
 					(categoryID != null ? c.CategoryID == categoryIDValue : true) &&
 						(!string.IsNullOrEmpty(categoryName) ? c.CategoryName.Contains(categoryName) : true)
 				orderby c.CategoryID ascending
-				select c))).Skip(startRowIndex).Take(rows).ToList();
+				select c).Skip(startRowIndex).Take(rows).ToList();
 		}
 
 		///<summary>
