@@ -5,7 +5,7 @@ using RenvaTia.BusinessObject.Base;
 using Xunit;
 
 /// <summary>
-/// The RenvaTia library's jobs, called as the examples call them, and the rules they rest on.
+/// The RenvaTia library's operations, called as the examples call them, and the rules they rest on.
 /// </summary>
 public class LibraryTests : TemporaryDatabase
 {
@@ -24,7 +24,7 @@ public class LibraryTests : TemporaryDatabase
     static int[] Keys(IEnumerable<Products> rows) => rows.Select(r => r.ProductID).ToArray();
 
     [Fact]
-    public void CategoriesJob()
+    public void CategoriesOperations()
     {
         int beverages = new Categories { CategoryName = "Beverages", Description = "Soft drinks" }.Insert();
         int condiments = new Categories { CategoryName = "Condiments", Description = "Sauces" }.Insert();
@@ -47,7 +47,7 @@ public class LibraryTests : TemporaryDatabase
     }
 
     [Fact]
-    public void ProductsJob()
+    public void ProductsOperations()
     {
         int chai = AddProduct("Chai", 1, 1, 18m);
         int chang = AddProduct("Chang", 1, 2, 19m);
@@ -75,7 +75,7 @@ public class LibraryTests : TemporaryDatabase
     }
 
     [Fact]
-    public void SuppliersJob()
+    public void SuppliersOperations()
     {
         int exotic = AddSupplier("Exotic Liquids", "London");
         int grandma = AddSupplier("Grandma Kelly's Homestead", "Ann Arbor");
