@@ -155,7 +155,7 @@ public sealed class CategoriesExample
         categoriesRow.CategoryName = "Beverages";
         categoriesRow.Description = "Soft drinks, coffees, teas, beers, and ales";
 
-        int rowsAffected = categoriesRow.Insert();
+        int newCategoryID = categoriesRow.Insert();
     }
 
     /// <summary>

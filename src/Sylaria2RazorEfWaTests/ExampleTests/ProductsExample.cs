@@ -430,7 +430,7 @@ public sealed class ProductsExample
         productsRow.ReorderLevel = 10;
         productsRow.Discontinued = false;
 
-        int rowsAffected = productsRow.Insert();
+        int newProductID = productsRow.Insert();
     }
 
     /// <summary>
